@@ -1,0 +1,19 @@
+using System;
+using AddInCore.Services;
+
+namespace AddInCore.Services
+{
+    /// <summary>
+    /// EventArgs for service unload event.
+    /// </summary>
+    [Serializable]
+    public sealed class ServiceUnloadEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Constructor of ServiceUnloadEventArgs.
+        /// </summary>
+        public ServiceUnloadEventArgs()
+        {
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+
+namespace CodeReviewAddIn.Rules
+{
+    /// <summary>
+    /// This class is the default builder to the rule tree.
+    /// </summary>
+    public class DefaultRuleTreeBuilder : AbstractRuleTreeBuilder
+    {
+        /// <summary>
+        /// Creates one empty list per supported category. This must run before BuildOfTheSelfRules,
+        /// which indexes Tree by category and relies on every category already having a list.
+        /// </summary>
+        public override void BuildCategories()
+        {
+            lock (Tree.SyncRoot)
+            {
+                List<string> categories = RuleCategoryHelper.GetSupportedCategories();
+
+                foreach (string category in categories)
+                {
+                    // A category already in the tree, for example from a second call, stops the
+                    // build with an exception instead of adding it again.
+                    if (Tree.ContainsKey(category))
+                        throw new ApplicationException(
+                            string.Format("Cannot insert category {0} because it is already exist", category)
+                            );
+                    Tree.Add(category, new List<IRule>());
+                }
+            }
+        }
+
+        public override void BuildOfTheSelfRules()
+        {
+            RuleReader reader = new RuleReader();
+            IRule[] ruleInCurr = ReflectionHelper.FindInCurrent<IRule>(typeof(IRule));
+            if (ruleInCurr != null && ruleInCurr.Length > 0)
+            {
+                lock (Tree.SyncRoot)
+                {
+                    foreach (IRule rule in ruleInCurr)
+                    {
+                        // One reader is reused by pointing it at each rule in turn. A rule with
+                        // several categories is added to every matching list.
+                        reader.SetRuleToRead(rule);
+                        List<string> cats = reader.GetCategories();
+                        foreach (string s in cats)
+                        {
+                            ((List<IRule>)Tree[s]).Add(rule);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CodeReviewAddIn.Rules.Performance
+{
+    /// <summary>
+    /// Has no members, no rule attributes and no IRule implementation.
+    /// </summary>
+    class AvoidUnusedPrivateFields
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using CodeReviewAddIn.Shared;
+using FxCopSdk.Configuration;
+
+namespace CodeReviewAddIn.Rules.Performance
+{
+    /// <summary>
+    /// Class with no members and no rule attributes.
+    /// </summary>
+    class DoNotInitializeUnnecessarily
+    {
+    }
+}

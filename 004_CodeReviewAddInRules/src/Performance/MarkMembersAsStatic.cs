@@ -1,0 +1,11 @@
+using Microsoft.Cci;
+
+namespace CodeReviewAddIn.Rules.Performance
+{
+    /// <summary>
+    /// Placeholder with no attributes and no IRule, so it carries no rule metadata.
+    /// </summary>
+    class MarkMembersAsStatic
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using CodeReviewAddIn.Rules;
+
+namespace CodeReviewAddIn.Rules.Security
+{
+	/// <summary>
+	/// Carries no rule attributes and does not implement IRule.
+	/// </summary>
+	class CatchNonClsCompliantExceptionsInGeneralHandlers
+	{
+		public CatchNonClsCompliantExceptionsInGeneralHandlers()
+		{
+		}
+	}
+}
