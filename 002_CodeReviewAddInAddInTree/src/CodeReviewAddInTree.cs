@@ -1,5 +1,7 @@
+using System;
 using EnvDTE80;
 using EnvDTE;
+using Microsoft.VisualStudio.CommandBars;
 using AddInCore.AddInTree;
 
 namespace CodeReviewAddIn.AddInTree
@@ -30,9 +32,60 @@ namespace CodeReviewAddIn.AddInTree
             BtnText = "Team System";
             Description = "";
         }
+
+        private CommandBarPopup _popup;
+
+        /// <summary>
+        /// The "Team System" popup of the host's menu bar, once BuildNode has added it.
+        /// </summary>
+        public CommandBarPopup Popup
+        {
+            get { return _popup; }
+        }
+
+        /// <summary>
+        /// Adds the popup to the end of the menu bar and builds the command nodes under it.
+        /// </summary>
+        public override void BuildNode()
+        {
+            CommandBar menuBar = ((CommandBars)Application.CommandBars)["MenuBar"];
+            _popup = (CommandBarPopup)menuBar.Controls.Add(MsoControlType.msoControlPopup,
+                Type.Missing, Type.Missing, menuBar.Controls.Count + 1, true);
+            _popup.Caption = BtnText;
+
+            ITreeNode[] nodes = {
+                new AnalyzeNode(Application, AddIn),
+                new CreateWorkItemNode(Application, AddIn),
+                new SettingsNode(Application, AddIn) };
+            foreach (ITreeNode node in nodes)
+            {
+                AddNode(node);
+                node.SetParent(this);
+                node.BuildNode();
+            }
+        }
     }
 
-    public class AnalyzeNode : AbstractTreeNode
+    /// <summary>
+    /// A node that registers its named command and adds it to its parent's popup.
+    /// </summary>
+    public abstract class CommandNode : AbstractTreeNode
+    {
+        protected CommandNode(DTE2 application, AddIn addin) : base(application, addin) {}
+
+        public override void BuildNode()
+        {
+            object[] contextGUIDS = new object[] { };
+            Cmd = ((Commands2)Application.Commands).AddNamedCommand2(AddIn, Name, BtnText, Description, true, 59,
+                ref contextGUIDS,
+                (int)vsCommandStatus.vsCommandStatusSupported + (int)vsCommandStatus.vsCommandStatusEnabled,
+                (int)vsCommandStyle.vsCommandStylePictAndText, vsCommandControlType.vsCommandControlTypeButton);
+            CommandBarPopup popup = ((TeamSystemNode)Parent).Popup;
+            Cmd.AddControl(popup.CommandBar, popup.Controls.Count + 1);
+        }
+    }
+
+    public class AnalyzeNode : CommandNode
     {
         public AnalyzeNode(DTE2 application, AddIn addin) : base(application, addin)
         {
@@ -42,7 +95,7 @@ namespace CodeReviewAddIn.AddInTree
         }
     }
 
-    public class CreateWorkItemNode : AbstractTreeNode
+    public class CreateWorkItemNode : CommandNode
     {
         public CreateWorkItemNode(DTE2 application, AddIn addin) : base(application, addin)
         {
@@ -52,7 +105,7 @@ namespace CodeReviewAddIn.AddInTree
         }
     }
 
-    public class SettingsNode : AbstractTreeNode
+    public class SettingsNode : CommandNode
     {
         public SettingsNode(DTE2 application, AddIn addin) : base(application, addin)
         {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using AddInCore.Services;
 
 namespace CodeReviewAddIn.Rules
 {
@@ -41,6 +43,10 @@ namespace CodeReviewAddIn.Rules
                 {
                     foreach (IRule rule in ruleInCurr)
                     {
+                        // The reflection finds CustomRule too; custom rules come from
+                        // BuildCustomRules alone.
+                        if (rule is CustomRule)
+                            continue;
                         // One reader is reused by pointing it at each rule in turn. A rule with
                         // several categories is added to every matching list.
                         reader.SetRuleToRead(rule);
@@ -50,6 +56,26 @@ namespace CodeReviewAddIn.Rules
                             ((List<IRule>)Tree[s]).Add(rule);
                         }
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds each rule file of the Custom Rules folder to the Custom category.
+        /// </summary>
+        public override void BuildCustomRules()
+        {
+            IConfigService config = ServiceManager.Instance.GetService<ConfigService>(typeof(ConfigService));
+            if (!Directory.Exists(config.CustomRulesDirectoryPath))
+                return;
+
+            CustomRuleReader reader = new CustomRuleReader();
+            lock (Tree.SyncRoot)
+            {
+                foreach (string file in Directory.GetFiles(config.CustomRulesDirectoryPath, "*.xml"))
+                {
+                    reader.SetRuleToRead(file);
+                    ((List<IRule>)Tree["Custom"]).Add(new CustomRule(reader.Rule));
                 }
             }
         }

@@ -20,10 +20,10 @@ namespace CodeReviewAddIn.Rules
         string _code;
         
         /// <summary>
-        /// Sets HasResolution to true even when code is null or empty. Several rules pass null
-        /// because they have a resolution message but no sample.
+        /// Sets HasResolution to true even when code is null or empty. Several rules pass null, or
+        /// leave code out, because they have a resolution message but no sample.
         /// </summary>
-        public RuleResolutionAttribute(string resolution, string code)
+        public RuleResolutionAttribute(string resolution, string code = null)
         {
             _resolution = resolution;
             _code = code;

@@ -44,7 +44,7 @@ namespace CodeReviewAddIn.Rules
         public IRule GetRule(string categoryName, string ruleName)
         {
             IRule returnRule = null;
-            RuleReader theReader = null;
+            AbstractRuleReader theReader = null;
             // Hashtable keys compare case-sensitively here, so the category must match the
             // RuleCategory text exactly, for example "NamingConvension".
             List<IRule> rulesByCategory = _theTree[categoryName] as List<IRule>;
@@ -55,10 +55,10 @@ namespace CodeReviewAddIn.Rules
                 return null;
             }
 
-            theReader = new RuleReader();
-
             foreach(IRule rule in rulesByCategory)
             {
+                // Each rule is read with the reader that suits it, so custom rules are read too.
+                theReader = RuleReaderFactory.GetRuleReader(rule);
                 theReader.SetRuleToRead(rule);
 
                 // Only the rule name is compared ignoring case. The first rule in list order that

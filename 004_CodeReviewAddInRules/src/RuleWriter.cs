@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Xml.Serialization;
+using AddInCore.Services;
 
 namespace CodeReviewAddIn.Rules
 {
@@ -19,6 +22,22 @@ namespace CodeReviewAddIn.Rules
                 throw new ArgumentNullException("rule");
 
             _rule = rule;
+        }
+
+        /// <summary>
+        /// Writes the rule as the XML that CustomRuleReader reads, into the Custom Rules folder, in
+        /// a file named after the rule; returns the file's path.
+        /// </summary>
+        public string Save()
+        {
+            IConfigService config = ServiceManager.Instance.GetService<ConfigService>(typeof(ConfigService));
+            Directory.CreateDirectory(config.CustomRulesDirectoryPath);
+            string filePath = Path.Combine(config.CustomRulesDirectoryPath, _rule.RuleName + ".xml");
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Create))
+            {
+                new XmlSerializer(typeof(RuleDescription)).Serialize(fileStream, _rule);
+            }
+            return filePath;
         }
     }
 }

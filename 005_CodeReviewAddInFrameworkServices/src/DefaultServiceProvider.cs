@@ -47,11 +47,23 @@ namespace CodeReviewAddIn.Framework.Services
 
         public void AddService<T>(T service) where T : class
         {
+            lock (_services.SyncRoot)
+            {
+                // Keyed by the runtime type, as ServiceManager does; a second instance of the same
+                // type throws.
+                if (_services.ContainsKey(service.GetType()))
+                    throw new ApplicationException(string.Format("The service {0} exists.", service.GetType().ToString()));
+
+                _services.Add(service.GetType(), service);
+            }
         }
 
         public object GetService(Type serviceType)
         {
-            throw new Exception("This method has not been implemented.");
+            if (_services.ContainsKey(serviceType) == false)
+                throw new ApplicationException(string.Format("Cannot find {0} service type.", serviceType.ToString()));
+
+            return _services[serviceType];
         }
     }
 }

@@ -704,9 +704,9 @@ namespace AddInCore.Services
                 {
                     if (string.Compare(serverNode.ChildNodes[i].Attributes["name"].Value, itemName, true) == 0)
                     {
-                        // Only the first match is removed, and the document is not saved, so the
-                        // deletion stays in memory until a later save.
+                        // Only the first match is removed.
                         serverNode.RemoveChild(serverNode.ChildNodes[i]);
+                        this._save();
                         return;
                     }
                 }
@@ -743,8 +743,7 @@ namespace AddInCore.Services
                     if (string.Compare(serverNode.ChildNodes[i].Attributes["name"].Value, project, true) == 0)
                     {
                         serverNode.RemoveChild(serverNode.ChildNodes[i]);
-                        // As with items, this deletion is held in memory only, because _save is
-                        // not called.
+                        this._save();
                         return;
                     }
                 }
@@ -776,8 +775,9 @@ namespace AddInCore.Services
                 if (string.Compare(serversNode.ChildNodes[i].Attributes["name"].Value, server, true) == 0)
                 {
                     // The server and all of its projects, items and default flags are removed
-                    // together, but the change is not saved to the file.
+                    // together.
                     serversNode.RemoveChild(serversNode.ChildNodes[i]);
+                    this._save();
                     return;
                 }
             }

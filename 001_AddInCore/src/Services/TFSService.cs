@@ -417,13 +417,12 @@ namespace AddInCore.Services
         /// <returns>Name of the authenticated user, depending on the store's user display mode.</returns>
         public string GetCurrentUserDisplayName(WorkItemStore wiStore)
         {
-            // In FriendlyName mode the account name is returned, otherwise the display name; the
-            // mapping follows this branch as written.
+            // In FriendlyName mode the display name is returned, otherwise the account name.
             if (wiStore.UserDisplayMode == UserDisplayMode.FriendlyName)
             {
-                return wiStore.TeamFoundationServer.AuthenticatedUserName;
+                return wiStore.TeamFoundationServer.AuthenticatedUserDisplayName;
             }
-            return wiStore.TeamFoundationServer.AuthenticatedUserDisplayName;
+            return wiStore.TeamFoundationServer.AuthenticatedUserName;
         }
 
         /// <summary>

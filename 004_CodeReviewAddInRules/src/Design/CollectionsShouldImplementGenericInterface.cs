@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CodeReviewAddIn.Shared;
-using FxCopSdk.Configuration;
-using CorDecl=Microsoft.Cci.MutableCodeModel;
-using FxCopSdk;
 
 namespace CodeReviewAddIn.Rules.Design
 {

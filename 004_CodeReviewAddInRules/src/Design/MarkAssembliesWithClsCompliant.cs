@@ -1,8 +1,4 @@
 using System;
-using CodeReviewAddIn.Shared;
-using FxCopSdk.Configuration;
-using CorDecl=Microsoft.Cci.MutableCodeModel;
-using FxCopSdk;
 
 
 namespace CodeReviewAddIn.Rules.Design

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Microsoft.Cci;
 
 
 namespace CodeReviewAddIn.Rules.Globalization

@@ -1,4 +1,3 @@
-using Microsoft.Cci;
 
 namespace CodeReviewAddIn.Rules.Performance
 {

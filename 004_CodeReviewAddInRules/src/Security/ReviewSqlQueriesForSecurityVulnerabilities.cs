@@ -1,5 +1,3 @@
-using CodeReviewAddIn.Shared;
-using FxCopSdk.Configuration;
 
 namespace CodeReviewAddIn.Rules.Security
 {

@@ -4,12 +4,11 @@ using CodeReviewAddIn.Rules;
 namespace CodeReviewAddIn.Rules.Usage
 {
    /// <summary>
-   /// The description is empty here, and the first resolution argument holds the explanation while
-   /// the second holds the fix text.
+   /// CodeReview rule.
    /// </summary>
-   [RuleDescription("")]
+   [RuleDescription("WebMethodAttribute applies to methods within an XML Web service that were created by using ASP.NET; it makes the method callable from remote Web clients. The method and class must be public and executing in an ASP.NET Web application. ServicedComponent types are hosted by COM+ applications and can use COM+ services. WebMethodAttribute is not applied to ServicedComponent types because they are not intended for the same scenarios. Specifically, adding the attribute to the ServicedComponent method does not make the method callable from remote Web clients. Because WebMethodAttribute and a ServicedComponent method have conflicting behaviors and requirements for context and transaction flow, the behavior of the method will be incorrect in some scenarios.\r\n\r\n")]
 	[FriendlyName("Do not mark serviced components with WebMethod")]
-   [RuleResolution("WebMethodAttribute applies to methods within an XML Web service that were created by using ASP.NET; it makes the method callable from remote Web clients. The method and class must be public and executing in an ASP.NET Web application. ServicedComponent types are hosted by COM+ applications and can use COM+ services. WebMethodAttribute is not applied to ServicedComponent types because they are not intended for the same scenarios. Specifically, adding the attribute to the ServicedComponent method does not make the method callable from remote Web clients. Because WebMethodAttribute and a ServicedComponent method have conflicting behaviors and requirements for context and transaction flow, the behavior of the method will be incorrect in some scenarios.\r\n\r\n", "To fix a violation of this rule, remove the attribute from the ServicedComponent method.\r\n\r\n")]
+   [RuleResolution("To fix a violation of this rule, remove the attribute from the ServicedComponent method.\r\n\r\n")]
 	[RuleName("DoNotMarkServicedComponentsWithWebMethod")]
 	[RuleCategory("Usage")]
 	public class DoNotMarkServicedComponentsWithWebMethod : IRule

@@ -1,9 +1,4 @@
 using System;
-using CodeReviewAddIn.Shared;
-using FxCopSdk.Configuration;
-using CorDecl=Microsoft.Cci.MutableCodeModel;
-using FxCopSdk;
-using FxCopSdk.Core;
 
 namespace CodeReviewAddIn.Rules.Usage
 {

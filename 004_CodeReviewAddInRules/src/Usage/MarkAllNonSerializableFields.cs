@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Cci;
 
 namespace CodeReviewAddIn.Rules.Usage
 {
