@@ -19,18 +19,16 @@ namespace VisualStudio
     {
         private readonly MenuStrip _menu;
         private readonly TextBox _editor;
-        private readonly string _documentName;
         private readonly List<IDTExtensibility2> _addIns = new List<IDTExtensibility2>();
         private readonly DTE2 _dte;
 
-        public Host(MenuStrip menu, TextBox editor, string documentName)
+        public Host(MenuStrip menu, TextBox editor)
         {
             _menu = menu;
             _editor = editor;
-            _documentName = documentName;
             _dte = HostObject.Create<DTE2>(null, new Dictionary<string, Func<object[], object>> {
                 { "get_CommandBars", a => HostObject.Create<CommandBars>(null, new Dictionary<string, Func<object[], object>> {
-                    { "get_Item", b => (string)b[0] == "MenuBar" ? _bar("MenuBar", _menu.Items) : throw new ArgumentException((string)b[0]) } }) },
+                    { "get_Item", b => (string)b[0] == "MenuBar" ? _bar(_menu.Items) : throw new ArgumentException((string)b[0]) } }) },
                 { "get_Commands", a => HostObject.Create<Commands2>(null, new Dictionary<string, Func<object[], object>> {
                     { "AddNamedCommand2", _addNamedCommand } }) },
                 { "get_ActiveDocument", a => _document() } });
@@ -60,7 +58,7 @@ namespace VisualStudio
         public void Connect(IDTExtensibility2 addIn, string progId)
         {
             AddIn addInObject = HostObject.Create<AddIn>(addIn, new Dictionary<string, Func<object[], object>> {
-                { "get_ProgID", a => progId }, { "get_Connect", a => true } });
+                { "get_ProgID", a => progId } });
             Array custom = new object[0];
             addIn.OnConnection(_dte, ext_ConnectMode.ext_cm_Startup, addInObject, ref custom);
             addIn.OnStartupComplete(ref custom);
@@ -78,10 +76,10 @@ namespace VisualStudio
             _addIns.Clear();
         }
 
-        private CommandBar _bar(string name, ToolStripItemCollection items)
+        private CommandBar _bar(ToolStripItemCollection items)
         {
             return HostObject.Create<CommandBar>(items, new Dictionary<string, Func<object[], object>> {
-                { "get_Name", a => name }, { "get_Controls", a => _controls(items) } });
+                { "get_Controls", a => _controls(items) } });
         }
 
         private CommandBarControls _controls(ToolStripItemCollection items)
@@ -94,9 +92,8 @@ namespace VisualStudio
         private CommandBarPopup _popup(ToolStripMenuItem item)
         {
             return HostObject.Create<CommandBarPopup>(item, new Dictionary<string, Func<object[], object>> {
-                { "get_Caption", a => item.Text },
                 { "set_Caption", a => { item.Text = (string)a[0]; return null; } },
-                { "get_CommandBar", a => _bar(item.Text, item.DropDownItems) },
+                { "get_CommandBar", a => _bar(item.DropDownItems) },
                 { "get_Controls", a => _controls(item.DropDownItems) } });
         }
 
@@ -120,7 +117,6 @@ namespace VisualStudio
             string buttonText = (string)a[2];
             string tooltip = (string)a[3];
             return HostObject.Create<Command>(null, new Dictionary<string, Func<object[], object>> {
-                { "get_Name", b => fullName },
                 { "AddControl", b => {
                     ToolStripMenuItem item = _insert((ToolStripItemCollection)HostObject.TagOf(b[0]),
                         new ToolStripMenuItem(buttonText), b[1]);
@@ -148,8 +144,6 @@ namespace VisualStudio
             TextSelection selection = HostObject.Create<TextSelection>(null, new Dictionary<string, Func<object[], object>> {
                 { "get_Text", a => _editor.SelectedText } });
             return HostObject.Create<Document>(null, new Dictionary<string, Func<object[], object>> {
-                { "get_Name", a => Path.GetFileName(_documentName) },
-                { "get_FullName", a => _documentName },
                 { "get_Selection", a => selection } });
         }
     }

@@ -43,7 +43,7 @@ namespace VisualStudio
             Width = 900;
             Height = 640;
 
-            _host = new Host(menu, editor, file == null ? "Untitled" : Path.GetFullPath(file));
+            _host = new Host(menu, editor);
             _host.LoadAddIns(AppDomain.CurrentDomain.BaseDirectory);
         }
 

@@ -33,7 +33,7 @@ namespace CodeReviewAddIn.Tests
             _window.Controls.Add(_menu);
             _window.Show();
             editor.Select(editor.Text.IndexOf(SELECTION), SELECTION.Length);
-            _host = new Host(_menu, editor, "Answer.cs");
+            _host = new Host(_menu, editor);
         }
 
         public void Dispose()
