@@ -14,7 +14,6 @@ namespace CodeReviewAddIn.Commands {
 		private WorkItem _item;
 		private List<IGenericCtrl> _fields = new List<IGenericCtrl>();
 		private Label _status = FormBuilder.Named(new Label(), "status");
-		private Button _save;
 
 		public WorkItemForm(string code, string description, string resolution) {
 			TableLayoutPanel table = FormBuilder.Table(this, "Create work item");
@@ -41,9 +40,9 @@ namespace CodeReviewAddIn.Commands {
 			catch (Exception ex) {
 				_status.Text = ex.Message + " Team System > Settings sets the default server, project and work item type and the field mapping.";
 			}
-			_save = FormBuilder.Button("save", "Save", delegate { FormBuilder.Run(_status, _saveItem); });
-			_save.Enabled = _item != null;
-			FormBuilder.Row(table, "", _status, _save);
+			Button save = FormBuilder.Button("save", "Save", delegate { FormBuilder.Run(_status, _saveItem); });
+			save.Enabled = _item != null;
+			FormBuilder.Row(table, "", _status, save);
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace Microsoft.TeamFoundation.Server
         Identity ReadIdentity(SearchFactor factor, string factorValue, QueryMembership queryMembership);
     }
 
-    public enum SearchFactor { Sid, AccountName }
+    public enum SearchFactor { Sid }
 
     public enum QueryMembership { None, Direct, Expanded }
 
@@ -30,18 +30,15 @@ namespace Microsoft.TeamFoundation.Server
 
         public ProjectInfo(string name)
         {
-            Name = name;
             Uri = URI_PREFIX + name;
         }
 
-        public string Name { get; private set; }
         public string Uri { get; private set; }
     }
 
     public class Identity
     {
         public string Sid { get; set; }
-        public string AccountName { get; set; }
         public string DisplayName { get; set; }
         public IdentityType Type { get; set; }
         public bool SecurityGroup { get; set; }
@@ -75,12 +72,11 @@ namespace Microsoft.TeamFoundation.Server
 
         public Identity ReadIdentity(SearchFactor factor, string factorValue, QueryMembership queryMembership)
         {
-            string key = factor == SearchFactor.Sid ? "sid" : "account";
             XElement server = _server.Data();
-            XElement group = server.Elements("Project").Elements("Group").FirstOrDefault(g => StubData.Attr(g, key) == factorValue);
+            XElement group = server.Elements("Project").Elements("Group").FirstOrDefault(g => StubData.Attr(g, "sid") == factorValue);
             if (group != null)
                 return _toIdentity(group, IdentityType.ApplicationGroup, queryMembership);
-            XElement identity = server.Elements("Identity").FirstOrDefault(i => StubData.Attr(i, key) == factorValue);
+            XElement identity = server.Elements("Identity").FirstOrDefault(i => StubData.Attr(i, "sid") == factorValue);
             if (identity == null)
                 throw new TeamFoundationServerException(string.Format("The identity {0} does not exist.", factorValue));
             return _toIdentity(identity, (IdentityType)Enum.Parse(typeof(IdentityType), StubData.Attr(identity, "type")), queryMembership);
@@ -90,7 +86,6 @@ namespace Microsoft.TeamFoundation.Server
         {
             Identity identity = new Identity();
             identity.Sid = StubData.Attr(element, "sid");
-            identity.AccountName = StubData.Attr(element, "account");
             identity.DisplayName = StubData.Attr(element, "displayName");
             identity.Type = type;
             identity.SecurityGroup = type != IdentityType.WindowsUser;

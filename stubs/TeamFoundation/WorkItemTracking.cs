@@ -226,11 +226,6 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.Client
             get { return _values.Count; }
         }
 
-        public string this[int index]
-        {
-            get { return _values[index]; }
-        }
-
         public IEnumerator<string> GetEnumerator()
         {
             return _values.GetEnumerator();
@@ -263,11 +258,6 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.Client
             get { return _definition.Name; }
         }
 
-        public FieldDefinition FieldDefinition
-        {
-            get { return _definition; }
-        }
-
         public object Value { get; set; }
     }
 
@@ -297,12 +287,6 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.Client
         public FieldCollection Fields
         {
             get { return _fields; }
-        }
-
-        public object this[string name]
-        {
-            get { return _fields[name].Value; }
-            set { _fields[name].Value = value; }
         }
 
         /// <summary>

@@ -34,11 +34,6 @@ namespace VisualStudio
                 { "get_ActiveDocument", a => _document() } });
         }
 
-        public DTE2 Application
-        {
-            get { return _dte; }
-        }
-
         /// <summary>
         /// Creates the class that each registration file (*.AddIn) in the folder names, and
         /// connects it.

@@ -47,11 +47,6 @@ namespace VisualStudio
             _host.LoadAddIns(AppDomain.CurrentDomain.BaseDirectory);
         }
 
-        public Host Host
-        {
-            get { return _host; }
-        }
-
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             _host.Disconnect();
