@@ -11,7 +11,8 @@ namespace CodeReviewAddIn.Tests
 {
     /// <summary>
     /// Every test runs in this collection, one at a time: it keeps the machine's tspt.config and
-    /// custom rules as they were, and points the server's stand-in at a copy of its sample data.
+    /// custom rules as they were, setting the rules aside so that each test starts from an empty
+    /// Custom Rules folder, and points the server's stand-in at a copy of its sample data.
     /// </summary>
     [CollectionDefinition("machine")]
     public class MachineCollection : ICollectionFixture<MachineFixture>
@@ -22,7 +23,7 @@ namespace CodeReviewAddIn.Tests
     {
         public const string SERVER = "http://localhost:8080/tfs";
         private readonly string _configBackup;
-        private readonly string[] _customRules;
+        private readonly string _customRulesAside;
         private readonly string _stubFile;
 
         public MachineFixture()
@@ -30,8 +31,10 @@ namespace CodeReviewAddIn.Tests
             Config = ServiceManager.Instance.GetService<ConfigService>(typeof(ConfigService));
             if (File.Exists(Config.ConfigurationFilePath))
                 _configBackup = File.ReadAllText(Config.ConfigurationFilePath);
-            _customRules = Directory.Exists(Config.CustomRulesDirectoryPath)
-                ? Directory.GetFiles(Config.CustomRulesDirectoryPath) : new string[0];
+            _customRulesAside = Path.Combine(Path.GetTempPath(), "CustomRules-" + Guid.NewGuid());
+            Directory.CreateDirectory(_customRulesAside);
+            if (Directory.Exists(Config.CustomRulesDirectoryPath))
+                MoveFiles(Config.CustomRulesDirectoryPath, _customRulesAside);
             _stubFile = Path.Combine(Path.GetTempPath(), "TeamFoundation-" + Guid.NewGuid() + ".xml");
             Environment.SetEnvironmentVariable("TEAMFOUNDATION_STUB_FILE", _stubFile);
         }
@@ -52,8 +55,14 @@ namespace CodeReviewAddIn.Tests
             if (File.Exists(Config.ConfigurationFilePath))
                 File.Delete(Config.ConfigurationFilePath);
             ServiceManager.Instance.InitializeServicesSubSystem();
-            foreach (string file in Directory.GetFiles(Config.CustomRulesDirectoryPath).Except(_customRules))
+            foreach (string file in Directory.GetFiles(Config.CustomRulesDirectoryPath))
                 File.Delete(file);
+        }
+
+        private static void MoveFiles(string from, string to)
+        {
+            foreach (string file in Directory.GetFiles(from))
+                File.Move(file, Path.Combine(to, Path.GetFileName(file)));
         }
 
         /// <summary>
@@ -129,6 +138,8 @@ namespace CodeReviewAddIn.Tests
             else
                 File.WriteAllText(Config.ConfigurationFilePath, _configBackup);
             File.Delete(_stubFile);
+            MoveFiles(_customRulesAside, Config.CustomRulesDirectoryPath);
+            Directory.Delete(_customRulesAside);
         }
     }
 }
