@@ -12,9 +12,8 @@ namespace CodeReviewAddIn.AddInTree
 
         public override void BuildAddInTree()
         {
-            // Only the Team System node is built and set as root; the Analyze, Create work item
-            // and Settings nodes are never attached to it here, so they appear only if the base
-            // node's BuildNode adds them.
+            // Only the Team System node is built and set as root here; its BuildNode attaches the
+            // Analyze, Create work item and Settings nodes.
             ITreeNode Node = new TeamSystemNode(Application, AddIn);
             // The node is built before SetRoot, so the root is handed over already populated.
             Node.BuildNode();

@@ -44,7 +44,7 @@ namespace CodeReviewAddIn.Rules
 					throw new FileNotFoundException(string.Format("The file {0} could not be found", filePath));
 				
 				// Read the XML file into a FileStream
-				using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
+				using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 				{
 					// Read the xml stream and deserialize the xml into the RuleDescription object
 					XmlSerializer serializer = new XmlSerializer(typeof(RuleDescription));

@@ -71,6 +71,7 @@ namespace CodeReviewAddIn.Tests
             reader.GetRuleResolution(out resolution, out code);
             Assert.StartsWith("To fix a violation", resolution);
             Assert.Null(code);
+            Assert.IsType<CodeReviewAddIn.Rules.Design.UseGenericEventHandlerInstances>(tree.GetRule("Design", "UseGenericEventHandlerInstances"));
             Assert.Null(tree.GetRule("Usage", "NoSuchRule"));
             Assert.Null(tree.GetRule("usage", "DoNotMarkServicedComponentsWithWebMethod"));
         }
