@@ -161,7 +161,7 @@ namespace AddInCore.Services
 
                 // This expects the CodeReviewAddIn element that _createConfigFile writes. If a
                 // hand-edited file lacks it, node is null and AppendChild throws.
-                xpath = string.Format("/Configuration/CodeReviewAddIn");
+                xpath = "/Configuration/CodeReviewAddIn";
                 XmlNode node = _config.SelectSingleNode(xpath);
 
                 node.AppendChild(mappings);
@@ -227,14 +227,14 @@ namespace AddInCore.Services
         private string _getDefaultItem(string server, string project)
         {
             string xpath = string.Format("/Configuration/TeamServers/Server[@name={0}]/Project[@name={1}]", _toXPathLiteral(server), _toXPathLiteral(project));
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode projectNode = _config.SelectSingleNode(xpath);
 
             // A missing server or project node here means the default names read earlier no longer
             // point at existing nodes.
-            if (serverNode == null)
+            if (projectNode == null)
                 throw new BadConfigFileException();
 
-            foreach (XmlNode element in serverNode.ChildNodes)
+            foreach (XmlNode element in projectNode.ChildNodes)
             {
                 if (string.Compare(element.Name, "Item", true) == 0)
                 {
@@ -285,14 +285,14 @@ namespace AddInCore.Services
         private string _getDefaultServer()
         {
             string xpath = "/Configuration/TeamServers";
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode serversNode = _config.SelectSingleNode(xpath);
 
-            if (serverNode == null)
+            if (serversNode == null)
                 throw new BadConfigFileException();
 
             // A Server element with no is_default attribute makes the indexer return null, and the
             // comparison then throws.
-            foreach (XmlNode element in serverNode.ChildNodes)
+            foreach (XmlNode element in serversNode.ChildNodes)
             {
                 if (string.Compare(element.Name, "Server", true) == 0)
                 {
@@ -340,12 +340,12 @@ namespace AddInCore.Services
             // When no item name matches, no item is marked default and no error is raised. The
             // next GetDefaultSetting then throws NoDefaultSettingsException.
             string xpath = string.Format("/Configuration/TeamServers/Server[@name={0}]/Project[@name={1}]", _toXPathLiteral(server), _toXPathLiteral(project));
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode projectNode = _config.SelectSingleNode(xpath);
 
-            if (serverNode == null)
+            if (projectNode == null)
                 throw new BadConfigFileException();
 
-            foreach (XmlNode element in serverNode.ChildNodes)
+            foreach (XmlNode element in projectNode.ChildNodes)
             {
                 if (string.Compare(element.Name, "Item", true) == 0)
                 {
@@ -365,12 +365,12 @@ namespace AddInCore.Services
         private void _clearDefaultItem(string server)
         {
             string xpath = "/Configuration/TeamServers";
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode serversNode = _config.SelectSingleNode(xpath);
 
-            if (serverNode == null)
+            if (serversNode == null)
                 throw new BadConfigFileException();
 
-            foreach (XmlNode serverElement in serverNode.ChildNodes)
+            foreach (XmlNode serverElement in serversNode.ChildNodes)
             {
                 if (string.Compare(serverElement.Name, "Server", true) == 0)
                 {
@@ -436,12 +436,12 @@ namespace AddInCore.Services
         private void _clearDefaultProject(string server)
         {
             string xpath = "/Configuration/TeamServers";
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode serversNode = _config.SelectSingleNode(xpath);
 
-            if (serverNode == null)
+            if (serversNode == null)
                 throw new BadConfigFileException();
 
-            foreach (XmlNode serverElement in serverNode.ChildNodes)
+            foreach (XmlNode serverElement in serversNode.ChildNodes)
             {
                 if (string.Compare(serverElement.Name, "Server", true) == 0)
                 {
@@ -467,12 +467,12 @@ namespace AddInCore.Services
         private void _setDefaultServer(string server)
         {
             string xpath = "/Configuration/TeamServers";
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode serversNode = _config.SelectSingleNode(xpath);
 
-            if (serverNode == null)
+            if (serversNode == null)
                 throw new BadConfigFileException();
 
-            foreach (XmlNode element in serverNode.ChildNodes)
+            foreach (XmlNode element in serversNode.ChildNodes)
             {
                 if (string.Compare(element.Name, "Server", true) == 0)
                 {
@@ -502,13 +502,13 @@ namespace AddInCore.Services
             // An unknown server or project gives an empty list rather than an exception, unlike
             // the default lookups.
             string xpath = string.Format("/Configuration/TeamServers/Server[@name={0}]/Project[@name={1}]", _toXPathLiteral(server), _toXPathLiteral(project));
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode projectNode = _config.SelectSingleNode(xpath);
             List<string> itemNames = new List<string>();
 
-            if (serverNode == null)
+            if (projectNode == null)
                 return itemNames;
 
-            foreach (XmlNode node in serverNode.ChildNodes)
+            foreach (XmlNode node in projectNode.ChildNodes)
             {
                 if (string.Compare(node.Name, "Item", true) == 0)
                 {
@@ -592,14 +592,14 @@ namespace AddInCore.Services
                 throw new ArgumentNullException("Item name cannot be null or empty");
 
             string xpath = string.Format("/Configuration/TeamServers/Server[@name={0}]/Project[@name={1}]", _toXPathLiteral(server), _toXPathLiteral(project));
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode projectNode = _config.SelectSingleNode(xpath);
             // This is raised when either the server or the project is missing, so the server name
             // alone does not say which one failed.
-            if (serverNode == null)
+            if (projectNode == null)
                 throw new CannotFindTeamServerException(server);
 
             //Duplication validation
-            foreach (XmlNode node in serverNode.ChildNodes)
+            foreach (XmlNode node in projectNode.ChildNodes)
             {
                 // Duplicate checking ignores case, so "Bug" and "bug" count as the same item type.
                 if (string.Compare(node.Name, "Item", true) == 0)
@@ -623,7 +623,7 @@ namespace AddInCore.Services
             newItemNode.Attributes.Append(nameAttribute);
             newItemNode.Attributes.Append(isDefaultAttribute);
 
-            serverNode.AppendChild(newItemNode);
+            projectNode.AppendChild(newItemNode);
 
             this._save();
         }
@@ -692,20 +692,20 @@ namespace AddInCore.Services
                 throw new ArgumentNullException("Item name cannot be null or empty");
 
             string xpath = string.Format("/Configuration/TeamServers/Server[@name={0}]/Project[@name={1}]", _toXPathLiteral(server), _toXPathLiteral(project));
-            XmlNode serverNode = _config.SelectSingleNode(xpath);
+            XmlNode projectNode = _config.SelectSingleNode(xpath);
             // This is raised when either the server or the project is missing.
-            if (serverNode == null)
+            if (projectNode == null)
                 throw new CannotFindTeamItemException(server);
 
             //Delete item matching the given name
-            for (int i = 0; i < serverNode.ChildNodes.Count; i++)
+            for (int i = 0; i < projectNode.ChildNodes.Count; i++)
             {
-                if (string.Compare(serverNode.ChildNodes[i].Name, "Item", true) == 0)
+                if (string.Compare(projectNode.ChildNodes[i].Name, "Item", true) == 0)
                 {
-                    if (string.Compare(serverNode.ChildNodes[i].Attributes["name"].Value, itemName, true) == 0)
+                    if (string.Compare(projectNode.ChildNodes[i].Attributes["name"].Value, itemName, true) == 0)
                     {
                         // Only the first match is removed.
-                        serverNode.RemoveChild(serverNode.ChildNodes[i]);
+                        projectNode.RemoveChild(projectNode.ChildNodes[i]);
                         this._save();
                         return;
                     }
@@ -877,14 +877,14 @@ namespace AddInCore.Services
             // Directory.CreateDirectory would also create missing parents, so the existence checks
             // only avoid calls that are not needed.
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string folder1 = Path.Combine(folder, DATA_FOLDER_NAME);
-            string folder2 = Path.Combine(Path.Combine(folder, DATA_FOLDER_NAME), RULES_FOLDER_NAME);
+            string dataFolder = Path.Combine(folder, DATA_FOLDER_NAME);
+            string rulesFolder = Path.Combine(Path.Combine(folder, DATA_FOLDER_NAME), RULES_FOLDER_NAME);
 
-            if (!Directory.Exists(folder1))
-                Directory.CreateDirectory(folder1);
+            if (!Directory.Exists(dataFolder))
+                Directory.CreateDirectory(dataFolder);
 
-            if (!Directory.Exists(folder2))
-                Directory.CreateDirectory(folder2);
+            if (!Directory.Exists(rulesFolder))
+                Directory.CreateDirectory(rulesFolder);
 
             if (!Directory.Exists(_configDirPath))
                 Directory.CreateDirectory(_configDirPath);

@@ -21,10 +21,7 @@ namespace AddInCore.Services
 		{
 		}
 
-		/// <summary>
-		/// The argument, though named serverName, is the project name inserted as {0}.
-		/// </summary>
-		public DuplicatedTeamProjectException(string serverName) : base(String.Format(DEFAULT_ERROR_FORMATED, serverName))
+		public DuplicatedTeamProjectException(string projectName) : base(String.Format(DEFAULT_ERROR_FORMATED, projectName))
 		{
 		}
 		

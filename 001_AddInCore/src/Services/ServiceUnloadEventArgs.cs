@@ -1,5 +1,4 @@
 using System;
-using AddInCore.Services;
 
 namespace AddInCore.Services
 {

@@ -85,7 +85,8 @@ namespace AddInCore.Services
                 // cast yields null and the next line throws NullReferenceException.
                 ConfigService conf =
                     ServiceManager.Instance.GetService(typeof(ConfigService)) as ConfigService;
-                // May return null when no mapping is stored for this server, project and item.
+                // Throws MappingsNotExistException when no mapping is stored for this server,
+                // project and item.
                 return conf.GetCodeReviewAddInMapping(server, project, item);
             }
             else throw new NotSupportedException();
@@ -265,10 +266,9 @@ namespace AddInCore.Services
             WorkItemStore store = GetWorkItemStore(server);
             // Indexers on Projects and WorkItemTypes throw if the name is unknown; call
             // InsureTeamProject and InsureTeamItem first for a clean false instead.
-            WorkItemType task = store.Projects[project].WorkItemTypes[workingItemType];
+            WorkItemType workItemType = store.Projects[project].WorkItemTypes[workingItemType];
             // The item exists only in memory; the caller must save it to persist it.
-            WorkItem item = task.NewWorkItem();
-            return item;
+            return workItemType.NewWorkItem();
         }
 
         /// <summary>
@@ -296,8 +296,7 @@ namespace AddInCore.Services
         {
             WorkItemStore store = GetWorkItemStore(server);
             // Throws if no work item with this id exists or the user cannot read it.
-            WorkItem item = store.GetWorkItem(id);
-            return item;
+            return store.GetWorkItem(id);
         }
 
         /// <summary>
@@ -314,11 +313,11 @@ namespace AddInCore.Services
         {
             List<string> logins = new List<string>();
 
-            TeamFoundationServer Server = TeamFoundationServerFactory.GetServer(serverName);
+            TeamFoundationServer tfs = TeamFoundationServerFactory.GetServer(serverName);
             ICommonStructureService CSS = 
-                (ICommonStructureService)Server.GetService(typeof(ICommonStructureService));
+                (ICommonStructureService)tfs.GetService(typeof(ICommonStructureService));
             IGroupSecurityService GSS = 
-                (IGroupSecurityService)Server.GetService(typeof(IGroupSecurityService));
+                (IGroupSecurityService)tfs.GetService(typeof(IGroupSecurityService));
 
             // Throws if the project name is unknown on the server.
             ProjectInfo projectInfo = CSS.GetProjectFromName(project);
@@ -465,15 +464,14 @@ namespace AddInCore.Services
             WorkItemType witype = store.Projects[project].WorkItemTypes[workItemType];
             // Same size-then-fill pattern as GetAvailableTeamWorkItemTypes; all field definitions
             // are returned, editable or not.
-            string[] types = new String[witype.FieldDefinitions.Count];
+            string[] fields = new String[witype.FieldDefinitions.Count];
             int i = 0;
-            foreach (Microsoft.TeamFoundation.WorkItemTracking.Client.FieldDefinition fd
-                     in witype.FieldDefinitions)
+            foreach (FieldDefinition fd in witype.FieldDefinitions)
             {
-                types[i] = fd.Name;
+                fields[i] = fd.Name;
                 i++;
             }
-            return new List<string>(types);
+            return new List<string>(fields);
         }
 
         #region IConfigService Members
