@@ -19,7 +19,7 @@ namespace CodeReviewAddIn.Rules
         /// This method is the template method for adding the 
         /// built-in rules.
         /// </summary>
-        public abstract void BuildOfTheSelfRules();
+        public abstract void BuildBuiltInRules();
 
         /// <summary>
         /// This method is the template method for adding the 

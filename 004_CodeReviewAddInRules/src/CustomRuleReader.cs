@@ -4,8 +4,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using CodeReviewAddIn.Rules;
-
 namespace CodeReviewAddIn.Rules
 {
 	/// <summary>
@@ -40,11 +38,11 @@ namespace CodeReviewAddIn.Rules
 				string filePath = filePathObj.ToString();
 				// The existence check gives a clear message before the FileStream would throw its
 				// own exception.
-				if (!System.IO.File.Exists(filePath))
+				if (!File.Exists(filePath))
 					throw new FileNotFoundException(string.Format("The file {0} could not be found", filePath));
 				
 				// Read the XML file into a FileStream
-				using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+				using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 				{
 					// Read the xml stream and deserialize the xml into the RuleDescription object
 					XmlSerializer serializer = new XmlSerializer(typeof(RuleDescription));
@@ -60,9 +58,6 @@ namespace CodeReviewAddIn.Rules
 						// NullReferenceException.
 						_ruleDesc = serializer.Deserialize(reader) as RuleDescription;
 					}
-					
-					//Close the FileStream
-					fileStream.Close();
 				}
 			}
 		}

@@ -11,7 +11,7 @@ namespace CodeReviewAddIn.Rules
     public class DefaultRuleTreeBuilder : AbstractRuleTreeBuilder
     {
         /// <summary>
-        /// Creates one empty list per supported category. This must run before BuildOfTheSelfRules,
+        /// Creates one empty list per supported category. This must run before BuildBuiltInRules,
         /// which indexes Tree by category and relies on every category already having a list.
         /// </summary>
         public override void BuildCategories()
@@ -33,15 +33,15 @@ namespace CodeReviewAddIn.Rules
             }
         }
 
-        public override void BuildOfTheSelfRules()
+        public override void BuildBuiltInRules()
         {
             RuleReader reader = new RuleReader();
-            IRule[] ruleInCurr = ReflectionHelper.FindInCurrent<IRule>(typeof(IRule));
-            if (ruleInCurr != null && ruleInCurr.Length > 0)
+            IRule[] rules = ReflectionHelper.FindInCurrent<IRule>(typeof(IRule));
+            if (rules != null && rules.Length > 0)
             {
                 lock (Tree.SyncRoot)
                 {
-                    foreach (IRule rule in ruleInCurr)
+                    foreach (IRule rule in rules)
                     {
                         // The reflection finds CustomRule too; custom rules come from
                         // BuildCustomRules alone.
@@ -50,10 +50,10 @@ namespace CodeReviewAddIn.Rules
                         // One reader is reused by pointing it at each rule in turn. A rule with
                         // several categories is added to every matching list.
                         reader.SetRuleToRead(rule);
-                        List<string> cats = reader.GetCategories();
-                        foreach (string s in cats)
+                        List<string> categories = reader.GetCategories();
+                        foreach (string category in categories)
                         {
-                            ((List<IRule>)Tree[s]).Add(rule);
+                            ((List<IRule>)Tree[category]).Add(rule);
                         }
                     }
                 }

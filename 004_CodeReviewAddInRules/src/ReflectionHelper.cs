@@ -30,7 +30,7 @@ namespace CodeReviewAddIn.Rules
         /// </summary>
         public static T[] Find<T>(Assembly asm, Type typeToFind)
         {
-            List<T> finded = new List<T>();
+            List<T> found = new List<T>();
 
             // GetTypes throws ReflectionTypeLoadException if any type in the assembly cannot load.
             Type[] types = asm.GetTypes();
@@ -44,11 +44,11 @@ namespace CodeReviewAddIn.Rules
                 {
                     object o = Activator.CreateInstance(t);
                     // Throws InvalidCastException if a matched type is not assignable to T.
-                    finded.Add((T)o);
+                    found.Add((T)o);
                 }
             }
 
-            return finded.ToArray();
+            return found.ToArray();
         }
 
         /// <summary>

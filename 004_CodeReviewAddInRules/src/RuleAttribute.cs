@@ -10,7 +10,7 @@ namespace CodeReviewAddIn.Rules
     public sealed class RuleAttribute : Attribute
     {
         string _category;
-        public string Categoty
+        public string Category
         {
             set { _category = value; }
             get { return _category; }

@@ -3,12 +3,12 @@ namespace CodeReviewAddIn.Rules
     public class RuleTreeDirector
     {
         /// <summary>
-        /// Categories are built first, then the rules of the self set, then custom rules.
+        /// Categories are built first, then the built-in rules, then custom rules.
         /// </summary>
         public void Construct(AbstractRuleTreeBuilder builder)
         {
             builder.BuildCategories();
-            builder.BuildOfTheSelfRules();
+            builder.BuildBuiltInRules();
             builder.BuildCustomRules();
         }
     }
